@@ -1,0 +1,5 @@
+namespace MultiLabUser {
+    public delegate void InputPasswordDelegate();
+    
+    public delegate bool SendUserListDelegate();
+}
