@@ -359,10 +359,8 @@ namespace MultiLabUser
 
         private bool ExchangePassword(string ActPassword)
         {
-            AdminForm myForm = new AdminForm();
-
             // IsPassword muss gleich sein
-            bool Confirm = myForm.IsPasswordEqual(ActPassword);
+            bool Confirm = IsPasswordEqual(ActPassword);
 
             if (Confirm)
             {

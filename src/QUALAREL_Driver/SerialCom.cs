@@ -30,7 +30,6 @@ namespace ValvaNia
     {
       this.m_qualarelSimpleSerial = new SerialPort();
       this.m_qualarelSimpleSerial.Parity = Parity.None;
-      this.m_qualarelSimpleSerial.ParityReplace = 62;
       this.m_qualarelSimpleSerial.NewLine = "\r\n";
       this.m_qualarelSimpleSerial.StopBits = StopBits.Two;
       this.m_qualarelSimpleSerial.Handshake = Handshake.None;
