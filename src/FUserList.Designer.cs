@@ -149,7 +149,6 @@ namespace MultiLabUser
             // 
             // UserDataGridView
             // 
-            this.UserDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCellsExceptHeader;
             this.UserDataGridView.BackgroundColor = System.Drawing.SystemColors.Control;
             this.UserDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -165,17 +164,20 @@ namespace MultiLabUser
             this.UserName,
             this.Password,
             this.Profile});
+            this.UserDataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCellsExceptHeader;
             resources.ApplyResources(this.UserDataGridView, "UserDataGridView");
             this.UserDataGridView.MultiSelect = false;
             this.UserDataGridView.Name = "UserDataGridView";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.BottomLeft;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Arial", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.UserDataGridView.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.UserDataGridView.RowTemplate.Height = 30;
             this.UserDataGridView.ShowEditingIcon = false;
             this.UserDataGridView.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.UserDataGridView_UserDeletingRow);
             this.UserDataGridView.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.UserDataGridView_UserAddedRow);
             this.UserDataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.UserDataGridView_CellFormatting);
             this.UserDataGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.UserDataGridView_CellEndEdit);
+            this.UserDataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.UserDataGridView_CellContentClick);
             this.UserDataGridView.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.UserDataGridView_EditingControlShowing);
             this.UserDataGridView.Paint += new System.Windows.Forms.PaintEventHandler(this.UserDataGridView_Paint);
             this.UserDataGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UserDataGridView_KeyDown);

@@ -222,6 +222,8 @@ namespace MultiLabUser
 
         private void UserDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (UserDataGridView.Rows[e.RowIndex].IsNewRow) // Mono: the new row holds its values only after this event
+            { BeginInvoke(new DataGridViewCellEventHandler(UserDataGridView_CellEndEdit), sender, e); return; }
             String ActName;
             ActName = (String)UserDataGridView.Rows[e.RowIndex].Cells[UserName.Name].Value;
             if (String.IsNullOrEmpty(ActName))
@@ -246,6 +248,14 @@ namespace MultiLabUser
                     UserDataGridView.Rows[e.RowIndex].Cells[this.Profile.Name].Value = ActAccountTable.MyList[e.RowIndex].UserKeyToProfile;
                 }
             }
+        }
+
+        // Mono: a click toggles only the check box's editing value, commit it to the cell
+        private void UserDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCheckBoxCell CheckCell = UserDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
+            if (null != CheckCell && !CheckCell.ReadOnly)
+                CheckCell.Value = CheckCell.EditingCellFormattedValue;
         }
 
         // Max User setzen bzw. MasterUser sperren

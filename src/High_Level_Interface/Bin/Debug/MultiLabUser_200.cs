@@ -406,6 +406,7 @@ namespace MultiLabUser
             dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.SensorNameGridView.DefaultCellStyle = dataGridViewCellStyle5;
+            this.SensorNameGridView.RowTemplate.Height = 28;
             resources.ApplyResources(this.SensorNameGridView, "SensorNameGridView");
             this.SensorNameGridView.MultiSelect = false;
             this.SensorNameGridView.Name = "SensorNameGridView";
