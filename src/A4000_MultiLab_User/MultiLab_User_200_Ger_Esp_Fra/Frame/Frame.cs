@@ -133,7 +133,14 @@ namespace MultiLabUser
                     FileName = "en" + "\\" + "MultiLab_User_en.pdf";
                     break;
             } 
+            FileName = FileName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             myProcess.StartInfo.FileName = FileName;
+            if (Environment.OSVersion.Platform == PlatformID.Unix && System.IO.File.Exists(FileName))
+            {
+                // Mono doesn't open a document itself: hand it to the desktop's opener
+                myProcess.StartInfo.FileName = "xdg-open";
+                myProcess.StartInfo.Arguments = "\"" + FileName + "\"";
+            }
             try
             {
                 myProcess.Start();
