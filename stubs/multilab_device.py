@@ -33,8 +33,8 @@ p.add_argument("--no-list", action="store_true", help="the device has no user li
 p.add_argument("--user", action="append", default=[], metavar="NAME,PASSWORD,KEY",
                help="a stored user (key: bit 0 password flag, bits 1-2 profile); repeatable")
 p.add_argument("--active", action="store_true", help="user administration is active")
-p.add_argument("--sensor", action="append", default=[], metavar="CH:NAME|CH:none|CH:wrong",
-               help="sensor on channel CH (default 1:SenTix 940, 2:FDO 925, 3:none)")
+p.add_argument("--sensor", action="append", default=[], metavar="CH:NAME[=ALIAS]|CH:none|CH:wrong",
+               help="sensor on channel CH, with a stored name (default 1:SenTix 940, 2:FDO 925, 3:none)")
 p.add_argument("--photometer", action="store_true", help="act as a photometer (no '#' answer to A.2000)")
 p.add_argument("--baud", type=int, default=0, help="answer only at this baud rate (default: any)")
 args = p.parse_args()
@@ -60,8 +60,10 @@ sensors = {1: "SenTix 940", 2: "FDO 925", 3: "none"}
 for spec in args.sensor:
     channel, sensor = spec.split(":", 1)
     sensors[int(channel)] = sensor
-channels = {ch: None if s == "none" else {"original": s, "alias": None, "saved": None}
-            for ch, s in sensors.items()}
+channels = {}
+for ch, spec in sensors.items():
+    original, _, alias = spec.partition("=")
+    channels[ch] = None if spec == "none" else {"original": original, "alias": alias or None, "saved": alias and original}
 config_mode = False
 
 
