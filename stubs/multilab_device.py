@@ -26,7 +26,7 @@ p.add_argument("--link", default="/dev/ttyUSB0", help="path of the serial port t
 p.add_argument("--log", help="log file (default: standard error)")
 p.add_argument("--device", type=int, help="device number (default 29931 Multi 3620 IDS; photometer 30909)")
 p.add_argument("--name", help="device name (A.4005, or the photometer's U.595)")
-p.add_argument("--version", default="2.10", help="software version (A.2001 / U.597)")
+p.add_argument("--version", help="software version (A.2001 / U.597; default 2.10, photometer 2.80)")
 p.add_argument("--serial", default="12345678", help="serial number (A.4001 / A.4102)")
 p.add_argument("--password", default="1234", help="admin password")
 p.add_argument("--no-list", action="store_true", help="the device has no user list yet")
@@ -42,6 +42,7 @@ args = p.parse_args()
 photo = args.photometer
 device_nr = args.device or (30909 if photo else 29931)
 name = args.name or ("Turb 750 IR" if photo else "Multi 3620 IDS")
+version = args.version or ("2.80" if photo else "2.10")
 log_file = open(args.log, "a", encoding="utf-8") if args.log else sys.stderr
 
 
@@ -85,7 +86,7 @@ def answer(line):
     if cmd == "A.4005" and not photo:
         return "I.405#%s" % name
     if cmd == "A.2001" and not photo:
-        return "I.21#%s" % args.version
+        return "I.21#%s" % version
     if cmd == "A.4001" and not photo:
         return "I.205#%s" % args.serial
     if photo and cmd == "U.592":
@@ -93,7 +94,7 @@ def answer(line):
     if photo and cmd == "U.595":
         return name
     if photo and cmd == "U.597":
-        return args.version
+        return version
     if photo and cmd == "A.4102":
         return "I.302#%s" % args.serial
     if cmd == "U.604":
@@ -160,7 +161,7 @@ def main():
         os.remove(args.link)
     os.symlink(os.ttyname(slave), args.link)
     signal.signal(signal.SIGTERM, lambda *a: sys.exit(0))
-    log("DEVICE %s nr %d version %s serial %s on %s" % (name, device_nr, args.version, args.serial, args.link))
+    log("DEVICE %s nr %d version %s serial %s on %s" % (name, device_nr, version, args.serial, args.link))
     buffer = b""
     try:
         while True:
