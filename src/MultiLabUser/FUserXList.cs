@@ -223,7 +223,10 @@ namespace MultiLabUser
         private void UserDataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (UserDataGridView.Rows[e.RowIndex].IsNewRow) // Mono: the new row holds its values only after this event
-            { BeginInvoke(new DataGridViewCellEventHandler(UserDataGridView_CellEndEdit), sender, e); return; }
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(UserDataGridView_CellEndEdit), sender, e);
+                return;
+            }
             String ActName;
             ActName = (String)UserDataGridView.Rows[e.RowIndex].Cells[UserName.Name].Value;
             if (String.IsNullOrEmpty(ActName))
