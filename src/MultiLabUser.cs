@@ -637,7 +637,8 @@ namespace MultiLabUser
                     Command = "A.2107#" + ChanText + GetTerminator;
                     Answer = "";
 
-                    SerCom.SendAndReceive(ref Answer, Command, 13);
+                    if (!SerCom.SendAndReceive(ref Answer, Command, 13))
+                        continue; // no answer: nothing to show for this channel
 
                     if (!Answer.Contains("?"))
                     {
@@ -656,7 +657,8 @@ namespace MultiLabUser
                             Command = "A.2207#" + ChanText + GetTerminator;
                         	Answer = "";
 
-                            SerCom.SendAndReceive(ref Answer, Command, 13);
+                            if (!SerCom.SendAndReceive(ref Answer, Command, 13))
+                                continue; // no answer: nothing to show for this channel
 
                             if (!Answer.Contains("?"))
                             {
@@ -906,8 +908,13 @@ namespace MultiLabUser
                     {
                         int Length = VersionText.Length;
                         VersionText = VersionText.Substring(0, Length - 1);
-                        if (RequiredVersion < double.Parse(VersionText, nfi))
+                        if (RequiredVersion <= double.Parse(VersionText, nfi))
                             ReturnValue = true;
+                        else
+                        {
+                            CDataTranfer Trans = new CDataTranfer();
+                            Trans.WrongVersionExit(MsgText, RequiredVersion.ToString(CultureInfo.InvariantCulture));
+                        }
                     }
                     catch
                     {
@@ -943,7 +950,7 @@ namespace MultiLabUser
                     TryCount++;
                 } while (!Answer.Equals("!") && 3 > TryCount);
 
-                if (3 > TryCount)
+                if (Answer.Equals("!"))
                     return true;
             }
             return false;

@@ -33,10 +33,13 @@ p.add_argument("--no-list", action="store_true", help="the device has no user li
 p.add_argument("--user", action="append", default=[], metavar="NAME,PASSWORD,KEY",
                help="a stored user (key: bit 0 password flag, bits 1-2 profile); repeatable")
 p.add_argument("--active", action="store_true", help="user administration is active")
-p.add_argument("--sensor", action="append", default=[], metavar="CH:NAME[=ALIAS]|CH:none|CH:wrong",
-               help="sensor on channel CH, with a stored name (default 1:SenTix 940, 2:FDO 925, 3:none)")
+p.add_argument("--sensor", action="append", default=[], metavar="CH:NAME[=ALIAS]|CH:none|CH:wrong|CH:silent",
+               help="sensor on channel CH, with a stored name (default 1:SenTix 940, 2:FDO 925, 3:none); "
+                    "silent: no answer for the channel")
 p.add_argument("--photometer", action="store_true", help="act as a photometer (no '#' answer to A.2000)")
 p.add_argument("--baud", type=int, default=0, help="answer only at this baud rate (default: any)")
+p.add_argument("--noise", help="with --baud: answer this garbled text at the other baud rates")
+p.add_argument("--refuse", action="append", default=[], metavar="CMD", help="answer '?' to CMD; repeatable")
 args = p.parse_args()
 
 photo = args.photometer
@@ -81,6 +84,8 @@ def answer(line):
     global admin_password, active, config_mode
     cmd, _, rest = line.partition("#")
     fields = rest.split(",")
+    if cmd in args.refuse:
+        return "?"
     if cmd == "A.2000":
         return "?" if photo else "I.20#%d.01" % device_nr
     if cmd == "A.4005" and not photo:
@@ -129,6 +134,8 @@ def answer(line):
             return "?-3"
         if sensor["original"] == "wrong":
             return "?-4"
+        if sensor["original"] == "silent":
+            return None
         if cmd == "A.2107":
             return "I.217#%s" % sensor["alias"] if sensor["alias"] else "I.207#%s" % sensor["original"]
         return "I.227#%s" % sensor["saved"] if sensor["saved"] else "?-20"
@@ -173,9 +180,13 @@ def main():
                 speed = BAUDS.get(termios.tcgetattr(slave)[4], 0)
                 if args.baud and speed != args.baud:
                     log("IGNORED %r at %d baud" % (line, speed))
+                    if args.noise:
+                        os.write(master, (args.noise + "\r\n").encode("latin-1"))
                     continue
                 reply = answer(line)
                 log("RX %r -> TX %r" % (line, reply))
+                if reply is None:
+                    continue
                 os.write(master, (reply + "\r\n").encode("latin-1"))
     finally:
         if os.path.islink(args.link):

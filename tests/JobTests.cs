@@ -26,7 +26,7 @@ namespace MultiLabUser.Tests
             Open();
             Pump(() => Admin.StartButton.Visible && Admin.BaudrateTextBox.Text == Text("T_LoginDeviceError"));
 
-            string Port = StartDevice("--baud=9600");
+            string Port = StartDevice("--baud=9600", "--noise=x#y/z");   // garbled answers at the other rates
             Admin.StartButton.PerformClick();
             Assert.IsFalse(Admin.StartButton.Visible);
             Pump(() => InputsAsked == 1);
@@ -102,7 +102,7 @@ namespace MultiLabUser.Tests
         public void J06_EditAddsChecksMovesAndDeletesUsers()
         {
             Login("1234", Miller, Smith);
-            List<string> Names = null;
+            List<string> Names = null, Cleared = null;
             UserSheet(s =>
             {
                 DataGridView Grid = s.UserDataGridView;
@@ -115,10 +115,16 @@ namespace MultiLabUser.Tests
                 Grid.CurrentCell = Grid.Rows[0].Cells[0];
                 Click(s, "DeleteButton");               // the admin stays
                 Names = Column(Grid, 0);
+                Grid.CurrentCell = Grid.Rows[3].Cells[0];
+                Click(s, "KeyDownButton");              // on the new row: nothing moves
+                Edit(Grid, 1, 0, "");                   // Miller's name cleared: Miller goes
+                Grid.CurrentCell = Grid.Rows[0].Cells[0];
+                Cleared = Column(Grid, 0);
             });
             Assert.AreEqual(new[] { "Admin", "Miller", "Jones" }, Names);
-            Assert.AreEqual(new[] { "Admin", "Miller", "Jones" }, Admin.ActAccountTable.MyList.Select(u => u.UserName));
-            Assert.AreEqual(1 | (2 << 1), Admin.ActAccountTable.MyList[2].UserKey);
+            Assert.AreEqual(new[] { "Admin", "Jones" }, Cleared);
+            Assert.AreEqual(new[] { "Admin", "Jones" }, Admin.ActAccountTable.MyList.Select(u => u.UserName));
+            Assert.AreEqual(1 | (2 << 1), Admin.ActAccountTable.MyList[1].UserKey);
             Assert.AreEqual(new[] { "Smith" + Text("T_DeleteQuestion"), "Admin" + Text("T_NoDelete") }, Messages);
         }
 
@@ -192,6 +198,11 @@ namespace MultiLabUser.Tests
             Assert.AreEqual(new[] { "1", "2" }, Channels);
             Assert.AreEqual(new[] { "SenTix 940", "O2 A" }, Current);
             Assert.AreEqual(new[] { "SenTix 940", "FDO 925" }, Original);
+            Admin.Close();
+
+            Login("1234", "--sensor=2:silent");        // no answer for channel 2: left out
+            Admin.SensorNameButton.PerformClick();
+            Assert.AreEqual(new[] { "1" }, Channels);
         }
 
         // drives the sensor names window: Action on it, then OK in the channel dialog
@@ -227,6 +238,23 @@ namespace MultiLabUser.Tests
             Assert.That(Order, Is.Ordered);
             Assert.That(Order[0], Is.GreaterThan(0));
             StringAssert.DoesNotContain("#2,", Log);
+            Admin.Close();
+
+            Login("1234", "--refuse=A.1000");          // no handshake: nothing is stored, no reset
+            SensorSheet(s =>
+            {
+                Edit(s.SensorNameGridView, 0, 1, "pH 1");
+                Click(s, "ApplyToolStripButton");
+            }, Picked);
+            StringAssert.DoesNotContain("'A.42", DeviceLog());
+            StringAssert.DoesNotContain("STATE reset", DeviceLog());
+            SensorSheet(s =>
+            {
+                Edit(s.SensorNameGridView, 0, 1, "pH 1");
+                StopDevice();                           // the port is gone: its error alone, nothing written
+                Click(s, "ApplyToolStripButton");
+            }, Picked);
+            Assert.AreEqual(1, Messages.Count);
         }
 
         [Test]

@@ -149,7 +149,7 @@ namespace MultiLabUser
             int DataRow;
 
             DataRow = UserDataGridView.CurrentRow.Index;
-            if (0 < DataRow && (UserDataGridView.Rows.Count - 2) != DataRow)
+            if (0 < DataRow && (UserDataGridView.Rows.Count - 2) > DataRow)
             {
                 MoveRowRel(DataRow, 1);
             }
@@ -224,7 +224,8 @@ namespace MultiLabUser
         {
             if (UserDataGridView.Rows[e.RowIndex].IsNewRow) // Mono: the new row holds its values only after this event
             {
-                BeginInvoke(new DataGridViewCellEventHandler(UserDataGridView_CellEndEdit), sender, e);
+                if (sender != this) // once: a new row left empty stays the new row
+                    BeginInvoke(new DataGridViewCellEventHandler(UserDataGridView_CellEndEdit), this, e);
                 return;
             }
             String ActName;
@@ -276,6 +277,7 @@ namespace MultiLabUser
                     DataGridViewRow ActRow = UserDataGridView.Rows[rowDelNum];
 
                     UserDataGridView.Rows.Remove(ActRow);
+                    ActAccountTable.MyList.RemoveAt(rowDelNum);
                 }
                 catch
                 {
@@ -353,6 +355,7 @@ namespace MultiLabUser
             {
                 ExchangePassword(myBox.InputResponse);
             }
+            myBox.Dispose();
         }
 
         public void ViewWorksheetUserAccount(string ActPassword)
@@ -506,7 +509,7 @@ namespace MultiLabUser
                 return;
             }
 
-            if (0 < e.ColumnIndex && (string.Empty == UserDataGridView.Rows[e.RowIndex].Cells[this.UserName.Name].ToString()))
+            if (0 < e.ColumnIndex && (string.Empty == Convert.ToString(UserDataGridView.Rows[e.RowIndex].Cells[this.UserName.Name].Value)))
             {
                 this.UserDataGridView.Rows[e.RowIndex].Selected = false;
                 this.UserDataGridView.Rows[0].Selected = true;
@@ -638,6 +641,7 @@ namespace MultiLabUser
                     MessageBox.Show(ErrorText, VersionCaption, MessageBoxButtons.OK);
                 }
             }
+            myBox.Dispose();
 
             return Confirm;
         }

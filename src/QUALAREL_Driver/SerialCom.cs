@@ -73,8 +73,15 @@ namespace ValvaNia
         this.m_bBusy = false;
         if (0x8007001F == unchecked((uint)e.HResult))
         {
-          this.m_qualarelSimpleSerial.Open();
-          return true;
+          try
+          {
+            this.m_qualarelSimpleSerial.Open();
+            return true;
+          }
+          catch (Exception)
+          {
+            // the second try failed as well: report the first error
+          }
         }
         MessageBox.Show(e.ToString(), "", MessageBoxButtons.OK);
         return false;

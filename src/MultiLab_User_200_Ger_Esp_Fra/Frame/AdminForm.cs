@@ -96,20 +96,22 @@ namespace MultiLabUser
         {
             while (true)
             {
-                InputBoxDialog myBox = new InputBoxDialog(this);
-                myBox.FormPrompt = Program.e_Resource.GetString("T_InputPassword");
-                myBox.FormCaption = "Admin";
-                myBox.DefaultValue = "";
-
-                if (DialogResult.OK != myBox.ShowDialog())
-                    return;
-
-                if (CUserList.NewListIsOn || new CUserList().IsPasswordOkay(ActAccountTable.AdminPassword, myBox.InputResponse))
+                using (InputBoxDialog myBox = new InputBoxDialog(this))
                 {
-                    _Password = myBox.InputResponse;
-                    UserAccountButton.Enabled = true;
-                    SensorNameButton.Enabled = new CDeviceScan().IsSensorNameExchangeAllowed(Program.e_Commun.DeviceNr);
-                    return;
+                    myBox.FormPrompt = Program.e_Resource.GetString("T_InputPassword");
+                    myBox.FormCaption = "Admin";
+                    myBox.DefaultValue = "";
+
+                    if (DialogResult.OK != myBox.ShowDialog())
+                        return;
+
+                    if (CUserList.NewListIsOn || new CUserList().IsPasswordOkay(ActAccountTable.AdminPassword, myBox.InputResponse))
+                    {
+                        _Password = myBox.InputResponse;
+                        UserAccountButton.Enabled = true;
+                        SensorNameButton.Enabled = new CDeviceScan().IsSensorNameExchangeAllowed(Program.e_Commun.DeviceNr);
+                        return;
+                    }
                 }
             }
         }

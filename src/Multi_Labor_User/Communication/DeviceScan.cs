@@ -253,12 +253,15 @@ namespace ValvaNia
             AdminForm Admin = Program.e_Commun.MainForm;
             foreach (uint ActBaudRate in PossibleBaudrates)
             {
+                Answer = ""; // SendAndReceive appends: each rate starts empty
                 if (true != Thrd.SerCom.OpenPort(Thrd.ComName, ActBaudRate))
                 {
-                    ComNum--;
-                    Admin.Invoke(Admin.PortNameDelegate, "");
-                    Admin.Invoke(Admin.BaudrateAsStringDelegate, Program.e_Resource.GetString("T_LoginDeviceError"));
-                    Admin.Invoke(Admin.MakeStartVisibleDelegate);
+                    if (0 == Interlocked.Decrement(ref ComNum)) // no other port still searched
+                    {
+                        Admin.Invoke(Admin.PortNameDelegate, "");
+                        Admin.Invoke(Admin.BaudrateAsStringDelegate, Program.e_Resource.GetString("T_LoginDeviceError"));
+                        Admin.Invoke(Admin.MakeStartVisibleDelegate);
+                    }
                     Thrd.ScanThread.Abort();
                 }
                 else if (Thrd.SerCom.SendAndReceive(ref Answer, SendString))
@@ -277,7 +280,7 @@ namespace ValvaNia
                         Attr.DeviceNr = DevNr;
                         Attr.DevAdd = -1;
                         Handle.Start(Attr);
-                        ComNum++;
+                        Interlocked.Increment(ref ComNum);
                         break;
                     }
                     if( 0 == DevNr)
@@ -309,15 +312,14 @@ namespace ValvaNia
                         Attr2.Baudrate = ActBaudRate;
                         Attr2.ComName = Thrd.ComName;
                         Handle.Start(Attr2);
-                        ComNum++;
+                        Interlocked.Increment(ref ComNum);
                         break;
                     }
                 }
                 Thrd.SerCom.ClosePort();
             }
             // finally if no device was found, fill the combobox with a default line
-            ComNum--;
-            if (0 == ComNum)
+            if (0 == Interlocked.Decrement(ref ComNum))
             {
                 Admin.Invoke(Admin.PortNameDelegate, "");
                 Admin.Invoke(Admin.BaudrateAsStringDelegate, Program.e_Resource.GetString("T_LoginDeviceError"));
@@ -330,7 +332,7 @@ namespace ValvaNia
         /// This method analyzes the device answer, whether a device was found or not.
         /// </summary>
         /// <param name="Answer">the string containing the answer.</param>
-        /// <returns>device number, 0 if invalid answer -1 if the answer process is to long.</returns>
+        /// <returns>device number, 0 if invalid answer -1 if the answer process is to long or garbled.</returns>
         private static int CheckAnswer(string Answer)
         {
             var Scanner = new CDeviceScan();
@@ -339,9 +341,12 @@ namespace ValvaNia
             if (1 < AnswerElements.Length)
             {
                 AnswerElements = AnswerElements[1].Split('.');
+                ushort Number;
                 if (0 < AnswerElements[0].Length)
                 {
-                    DevNr = Convert.ToUInt16(AnswerElements[0]);
+                    if (!UInt16.TryParse(AnswerElements[0], out Number))
+                        return -1; // garbled answer, e.g. at a wrong baud rate
+                    DevNr = Number;
                     // don't accept partly unsupported devices
                     if (CDeviceScan.EVersionQuality._NotValid == Scanner.GetUserFctQuality(DevNr)) 
                     {
@@ -399,9 +404,10 @@ namespace ValvaNia
                 if (0 < Start)
                 {
                     Answer = Answer.Remove(Start);
-                    if (0 < Answer.Length)
+                    ushort Number;
+                    if (0 < Answer.Length && UInt16.TryParse(Answer, out Number))
                     {
-                        Attr.DeviceNr = Convert.ToUInt16(Answer);
+                        Attr.DeviceNr = Number;
                         RetVal = true;
                     }
                 }

@@ -151,6 +151,7 @@ namespace MultiLabUser
                 string Title = Program.e_Resource.GetString("T_MsgBoxInfo");
                 MessageBox.Show(MsgText, Title, MessageBoxButtons.OK);
             }
+            myProcess.Dispose();
         }
         #endregion
     }

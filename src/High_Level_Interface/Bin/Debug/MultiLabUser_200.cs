@@ -137,7 +137,8 @@ namespace MultiLabUser
             this.ResetToolStripButton.ToolTipText = Program.e_Resource.GetString("T_TipResetSensor");
             this._ApplyDlgText = Program.e_Resource.GetString("T_TipTransmitSensor");
             this._ResetDlgText = Program.e_Resource.GetString("T_TipResetSensor");
-            this.ChannelInfoLabel.Text = (Program.e_Resource.GetString("T_Channel") + " 1");
+            string Chn = (0 < this.ChannelInfoLabel.Text.Length) ? this.ChannelInfoLabel.Text.Substring((this.ChannelInfoLabel.Text.Length - 1)) : "1";
+            this.ChannelInfoLabel.Text = (Program.e_Resource.GetString("T_Channel") + " " + Chn);
         }
         
         private void ShowWaitCursor() {
@@ -184,9 +185,15 @@ namespace MultiLabUser
                                     while ((RxStr.Equals("!") != true) 
                                                 && (3 > Counter));
                                     this.ExchgToolStripProgressBar.PerformStep();
-                                    if ((3 == Counter)) {
+                                    if ((RxStr.Equals("!") != true)) {
+                                        serF182.ClosePort();
                                         this.Close();
+                                        return;
                                     }
+                                }
+                                else {
+                                    this.Close();
+                                    return;
                                 }
                             }
                             bool OK = false;
@@ -195,7 +202,9 @@ namespace MultiLabUser
                                     if ((20 == this.MyList[j].Code)) {
                                         OK = CDataTranfer.SaveOriginalSensorname(serF182, this.MyList[j]);
                                         if ((OK == false)) {
+                                            serF182.ClosePort();
                                             this.Close();
+                                            return;
                                         }
                                         else {
                                             this.ExchgToolStripProgressBar.PerformStep();
@@ -208,7 +217,9 @@ namespace MultiLabUser
                                     break;
                             }
                             if ((OK == false)) {
+                                serF182.ClosePort();
                                 this.Close();
+                                return;
                             }
                             else {
                                 this.ExchgToolStripProgressBar.PerformStep();
@@ -309,7 +320,7 @@ namespace MultiLabUser
         }
         
         private void ProgressBarTimer_Tick(object sender, EventArgs e) {
-            if ((this.ExchgToolStripProgressBar.Value > this.ExchgToolStripProgressBar.Maximum)) {
+            if ((this.ExchgToolStripProgressBar.Value >= this.ExchgToolStripProgressBar.Maximum)) {
                 this.ExchgToolStripProgressBar.Value = 0;
             }
             else {
