@@ -427,16 +427,16 @@ namespace MultiLabUser
                     TryCount = 3;
                     double DeviceMinVersion;
 
-                    if (1 == e.DevAdd)
+                    if (1 == e.DeviceType)
                         DeviceMinVersion = 2.73;
                     else
                         DeviceMinVersion = 2.09;
 
-                    Answer = GetSoftwareVersion(SerCom, e.DevAdd);
+                    Answer = GetSoftwareVersion(SerCom, e.DeviceType);
 
                     CDeviceScan Scan = new CDeviceScan();
 
-                    if (IsVersionOk(Answer, DeviceMinVersion, Scan.GetUserFctQuality(e.DeviceNr), Program.e_Resource.GetString("T_UserAdministration"), e.DevAdd))
+                    if (IsVersionOk(Answer, DeviceMinVersion, Scan.GetUserFctQuality(e.DeviceNr), Program.e_Resource.GetString("T_UserAdministration"), e.DeviceType))
                     {
                         string Command = "U.604" + GetTerminator;
 
@@ -451,10 +451,10 @@ namespace MultiLabUser
                                 bool SerNumReceived = false;
 
                                 Answer = "";
-                                int DevAdd = e.DevAdd;
+                                int DeviceType = e.DeviceType;
                                 string[] SerNumCmd = {"A.4001", "A.4102"};
 
-                                if (-1 == DevAdd)
+                                if (-1 == DeviceType)
                                 {
                                     Command = SerNumCmd[0] + GetTerminator;
                                     if (SerCom.SendAndReceive(ref Answer, Command, 13))
@@ -468,7 +468,7 @@ namespace MultiLabUser
                                 }
 
                                 if (SerNumReceived)
-                                    CUserList.DeviceSerNum = GetSerNum(ref Answer, DevAdd);
+                                    CUserList.DeviceSerNum = GetSerNum(ref Answer, DeviceType);
                                 else
                                     CUserList.DeviceSerNum = "00000000";
                             }
@@ -495,7 +495,7 @@ namespace MultiLabUser
                             string Caption = ResManager.GetString("T_MsgBoxError");
                             string MessageText;
 
-                            if (1 == Program.e_Commun.DevAdd)
+                            if (1 == Program.e_Commun.DeviceType)
                                 MessageText = ResManager.GetString("T_MsgDoResetPhoto");
                             else
                                 MessageText = ResManager.GetString("T_MsgDoReset");
@@ -994,7 +994,7 @@ namespace MultiLabUser
             public int SoftVer;
             public int DeviceNr;
             public string DevName;
-            public int DevAdd;
+            public int DeviceType;
         }
     }
     #endregion class Program

@@ -157,7 +157,7 @@ namespace MultiLabUser
         }
         
         private void SendToDevice(uint Chn, ESensorNameStoring What) {
-            CSerialCom serF182 = null;
+            CSerialCom SerCom = null;
             bool PortIsOpen = false;
             uint ChnMask = 1;
             for (int i = 0; (i < 3); i = (i + 1)) {
@@ -166,11 +166,11 @@ namespace MultiLabUser
                     for (int j = 0; (j < this.MyList.Count); j = (j + 1)) {
                         if ((((i + 1) == this.MyList[j].Channel) 
                                     && this._ChgIsOn[j])) {
-                            if ((serF182 == null)) {
-                                serF182 = new ValvaNia.CSerialCom();
+                            if ((SerCom == null)) {
+                                SerCom = new ValvaNia.CSerialCom();
                             }
                             if ((PortIsOpen == false)) {
-                                if ((PortIsOpen = serF182.OpenPort(Program.e_Commun.ComName, Program.e_Commun.Baudrate))) {
+                                if ((PortIsOpen = SerCom.OpenPort(Program.e_Commun.ComName, Program.e_Commun.Baudrate))) {
                                     this.ShowWaitCursor();
                                     this.ExchgToolStripProgressBar.Visible = true;
                                     this.ExchgToolStripProgressBar.Value = 0;
@@ -179,14 +179,14 @@ namespace MultiLabUser
                                     string RxStr;
                                     do {
                                         RxStr = "";
-                                        serF182.SendAndReceive(ref RxStr, TxStr, 13);
+                                        SerCom.SendAndReceive(ref RxStr, TxStr, 13);
                                         Counter = (Counter + 1);
                                     }
                                     while ((RxStr.Equals("!") != true) 
                                                 && (3 > Counter));
                                     this.ExchgToolStripProgressBar.PerformStep();
                                     if ((RxStr.Equals("!") != true)) {
-                                        serF182.ClosePort();
+                                        SerCom.ClosePort();
                                         this.Close();
                                         return;
                                     }
@@ -200,9 +200,9 @@ namespace MultiLabUser
                             switch (What) {
                                 case ESensorNameStoring.Exchange:
                                     if ((20 == this.MyList[j].Code)) {
-                                        OK = CDataTranfer.SaveOriginalSensorname(serF182, this.MyList[j]);
+                                        OK = CDataTranfer.SaveOriginalSensorname(SerCom, this.MyList[j]);
                                         if ((OK == false)) {
-                                            serF182.ClosePort();
+                                            SerCom.ClosePort();
                                             this.Close();
                                             return;
                                         }
@@ -210,14 +210,14 @@ namespace MultiLabUser
                                             this.ExchgToolStripProgressBar.PerformStep();
                                         }
                                     }
-                                    OK = CDataTranfer.SaveAliasSensorname(serF182, this.MyList[j]);
+                                    OK = CDataTranfer.SaveAliasSensorname(SerCom, this.MyList[j]);
                                     break;
                                 case ESensorNameStoring.Reset:
-                                    OK = CDataTranfer.ResetSensorname(serF182, this.MyList[j]);
+                                    OK = CDataTranfer.ResetSensorname(SerCom, this.MyList[j]);
                                     break;
                             }
                             if ((OK == false)) {
-                                serF182.ClosePort();
+                                SerCom.ClosePort();
                                 this.Close();
                                 return;
                             }
@@ -231,8 +231,8 @@ namespace MultiLabUser
             if (PortIsOpen) {
                 string TxStr2 = ("A.1111" + CDataTranfer.GetTerminator);
                 string RxStr2 = "";
-                serF182.SendAndReceive(ref RxStr2, TxStr2, 13);
-                serF182.ClosePort();
+                SerCom.SendAndReceive(ref RxStr2, TxStr2, 13);
+                SerCom.ClosePort();
                 this.ProgressBarTimer.Enabled = true;
                 this.ProgressBarTimer.Start();
                 CDataTranfer.ResetDevice();

@@ -474,7 +474,7 @@ namespace MultiLabUser
             Col1HeadTextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorClass") };
             Col2HeadTextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorProfileCol2Head") };
             Col1TextBox.Lines = new string[] { "0", " ", "1", " ", "2" };
-            if (-1 == Program.e_Commun.DevAdd) // not a dialog cam
+            if (-1 == Program.e_Commun.DeviceType) // not a dialog cam
                 Col2TextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat0"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat1"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat2") };
             else                              // DialogCam
                 Col2TextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat0"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2PhotoCat1"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2PhotoCat2") };
@@ -690,7 +690,7 @@ namespace MultiLabUser
 
                 if (NewValue.ToString().Equals("1"))
                 {
-                    if (-1 == Program.e_Commun.DevAdd) // not a dialog cam
+                    if (-1 == Program.e_Commun.DeviceType) // not a dialog cam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfileCat1");
                     else                               // DialogCam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfilePhotoCat1");
@@ -698,7 +698,7 @@ namespace MultiLabUser
 
                 if (NewValue.ToString().Equals("2"))
                 {
-                    if (-1 == Program.e_Commun.DevAdd) // not a dialog cam
+                    if (-1 == Program.e_Commun.DeviceType) // not a dialog cam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfileCat2");
                     else                               // DialogCam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfilePhotoCat2");

@@ -228,7 +228,7 @@ namespace ValvaNia
                                 RequiredVersion = 2.05;
                                 break;
                         }
-                        if (true != (bRet = CDataTranfer.IsVersionOk(Answer, RequiredVersion, EVersionQuality._RestrictedValid, Program.e_Resource.GetString("T_ExchgSensName"), Program.e_Commun.DevAdd)))
+                        if (true != (bRet = CDataTranfer.IsVersionOk(Answer, RequiredVersion, EVersionQuality._RestrictedValid, Program.e_Resource.GetString("T_ExchgSensName"), Program.e_Commun.DeviceType)))
                         {
                             var DataTransfer = new CDataTranfer();
                             DataTransfer.WrongVersionExit(Program.e_Resource.GetString("T_ExchgSensName"), RequiredVersion.ToString(CultureInfo.InvariantCulture));
@@ -278,7 +278,7 @@ namespace ValvaNia
                         Attr.Baudrate = ActBaudRate;
                         Attr.ComName = Thrd.ComName;
                         Attr.DeviceNr = DevNr;
-                        Attr.DevAdd = -1;
+                        Attr.DeviceType = -1;
                         Handle.Start(Attr);
                         Interlocked.Increment(ref ComNum);
                         break;
@@ -301,7 +301,7 @@ namespace ValvaNia
                         return;
                     }
                     Program.CCommunication Attr2 = Program.e_Commun;
-                    Attr2.DevAdd = -1;
+                    Attr2.DeviceType = -1;
                     if (TestForPhotoDevice(ref Attr2, ref Thrd, ActBaudRate))
                     {
                         Thrd.SerCom.ClosePort();
@@ -435,11 +435,11 @@ namespace ValvaNia
                 {
                     if (-1 != (Answer.IndexOf("Flex", System.StringComparison.Ordinal)))
                     {
-                        Attr.DevAdd = 0;
+                        Attr.DeviceType = 0;
                     }
                     else
                     {
-                        Attr.DevAdd = 1;
+                        Attr.DeviceType = 1;
                     }
                 }
             }

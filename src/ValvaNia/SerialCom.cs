@@ -12,7 +12,7 @@ namespace ValvaNia
     /// <summary>
     ///   SerialPort object; pointer to one of the serial ports.
     /// </summary>
-    private SerialPort m_qualarelSimpleSerial;
+    private SerialPort m_SerialPort;
 
     /// <summary>
     ///   sign, that a process is still working.
@@ -28,13 +28,13 @@ namespace ValvaNia
     /// </summary>
     public CSerialCom()
     {
-      this.m_qualarelSimpleSerial = new SerialPort();
-      this.m_qualarelSimpleSerial.Parity = Parity.None;
-      this.m_qualarelSimpleSerial.NewLine = "\r\n";
-      this.m_qualarelSimpleSerial.StopBits = StopBits.Two;
-      this.m_qualarelSimpleSerial.Handshake = Handshake.None;
-      this.m_qualarelSimpleSerial.RtsEnable = true;
-      this.m_qualarelSimpleSerial.ReadTimeout = 800;
+      this.m_SerialPort = new SerialPort();
+      this.m_SerialPort.Parity = Parity.None;
+      this.m_SerialPort.NewLine = "\r\n";
+      this.m_SerialPort.StopBits = StopBits.Two;
+      this.m_SerialPort.Handshake = Handshake.None;
+      this.m_SerialPort.RtsEnable = true;
+      this.m_SerialPort.ReadTimeout = 800;
     }
 
     /******************************************************************************
@@ -63,9 +63,9 @@ namespace ValvaNia
     {
       try
       {
-        this.m_qualarelSimpleSerial.PortName = strPortName;
-        this.m_qualarelSimpleSerial.BaudRate = (int)nBaudRate;
-        this.m_qualarelSimpleSerial.Open();
+        this.m_SerialPort.PortName = strPortName;
+        this.m_SerialPort.BaudRate = (int)nBaudRate;
+        this.m_SerialPort.Open();
         this.m_bBusy = false;
       }
       catch (Exception e)
@@ -75,7 +75,7 @@ namespace ValvaNia
         {
           try
           {
-            this.m_qualarelSimpleSerial.Open();
+            this.m_SerialPort.Open();
             return true;
           }
           catch (Exception)
@@ -99,7 +99,7 @@ namespace ValvaNia
     /// <returns>bool value, which is true if the return value is OK</returns>
     public bool ClosePort()
     {
-      this.m_qualarelSimpleSerial.Close();
+      this.m_SerialPort.Close();
       this.m_bBusy = false;
       return true;
     }
@@ -132,7 +132,7 @@ namespace ValvaNia
       {
         try
         {
-          this.m_qualarelSimpleSerial.ReadByte();
+          this.m_SerialPort.ReadByte();
         }
         catch (TimeoutException)
         {
@@ -157,7 +157,7 @@ namespace ValvaNia
         {
           buffer[i] = (byte)MyUnicDat[i];
         }
-        this.m_qualarelSimpleSerial.Write(buffer, 0, mylen);
+        this.m_SerialPort.Write(buffer, 0, mylen);
       }
       catch (Exception e)
       {
@@ -171,7 +171,7 @@ namespace ValvaNia
         bIsReading = true;
         while (bIsReading)
         {
-          int i = this.m_qualarelSimpleSerial.ReadByte();
+          int i = this.m_SerialPort.ReadByte();
           if (0 != Terminator && Terminator == i)
           {
             bIsReading = false;
@@ -194,7 +194,7 @@ namespace ValvaNia
       }
       catch (Exception e)
       {
-        MessageBox.Show(e.ToString(), m_qualarelSimpleSerial.PortName, MessageBoxButtons.OK);
+        MessageBox.Show(e.ToString(), m_SerialPort.PortName, MessageBoxButtons.OK);
         m_bBusy = false;
         return false;
       }
@@ -212,7 +212,7 @@ namespace ValvaNia
     /// <param name="RtsIsOn">bool value defining the mode</param>
     public void SetRtsEnable(bool RtsIsOn)
     {
-      this.m_qualarelSimpleSerial.RtsEnable = RtsIsOn;
+      this.m_SerialPort.RtsEnable = RtsIsOn;
     }
   }
 }
