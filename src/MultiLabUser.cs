@@ -427,7 +427,7 @@ namespace MultiLabUser
                     TryCount = 3;
                     double DeviceMinVersion;
 
-                    if (1 == e.DeviceType)
+                    if (Program.DEVICE_TYPE_PHOTO_TURB == e.DeviceType)
                         DeviceMinVersion = 2.73;
                     else
                         DeviceMinVersion = 2.09;
@@ -454,7 +454,7 @@ namespace MultiLabUser
                                 int DeviceType = e.DeviceType;
                                 string[] SerNumCmd = {"A.4001", "A.4102"};
 
-                                if (-1 == DeviceType)
+                                if (Program.DEVICE_TYPE_NOT_DEFINED == DeviceType)
                                 {
                                     Command = SerNumCmd[0] + GetTerminator;
                                     if (SerCom.SendAndReceive(ref Answer, Command, 13))
@@ -495,7 +495,7 @@ namespace MultiLabUser
                             string Caption = ResManager.GetString("T_MsgBoxError");
                             string MessageText;
 
-                            if (1 == Program.e_Commun.DeviceType)
+                            if (Program.DEVICE_TYPE_PHOTO_TURB == Program.e_Commun.DeviceType)
                                 MessageText = ResManager.GetString("T_MsgDoResetPhoto");
                             else
                                 MessageText = ResManager.GetString("T_MsgDoReset");
@@ -650,7 +650,7 @@ namespace MultiLabUser
                         {
                             n_SensName.Original = Parts[1];
                             // original sensor name
-                            n_SensName.Code = 20;
+                            n_SensName.Code = WorksheetSensorName.CSensorName.ERR_NoName;
                         }
                         else
                         {
@@ -670,7 +670,7 @@ namespace MultiLabUser
                                 Parts = Answer.Split(new char[] { '-', '\r' });
                                 short Code = Convert.ToInt16(Parts[1]);
                                 
-                                if (10 <= Code)
+                                if (WorksheetSensorName.CSensorName.EER_NameToSmall <= Code)
                                 {
                                     n_SensName.Original = n_SensName.Current;
                                     n_SensName.Code = (uint)Code;
@@ -684,7 +684,7 @@ namespace MultiLabUser
                     {
                         Parts = Answer.Split(new char[] { '-', '\r' });
                         short Code = Convert.ToInt16(Parts[1]);
-                        if (4 == Code)
+                        if (WorksheetSensorName.CSensorName.ERR_FalseSensConnect == Code)
                         {
                             n_SensName.Code = (uint)Code;
                             SensList.Add(n_SensName);
@@ -748,7 +748,7 @@ namespace MultiLabUser
                 string Command;
                 string[] Commands = {"A.2001", "U.597"};
 
-                if (-1 == Type)
+                if (Program.DEVICE_TYPE_NOT_DEFINED == Type)
                 {
                     Command = Commands[0] + GetTerminator;
                     SerCom.SendAndReceive(ref Answer, Command, 13);
@@ -756,7 +756,7 @@ namespace MultiLabUser
                 else
                     Command = Commands[1] + GetTerminator;
 
-                if (1 == Type || 0 == Type)
+                if (Program.DEVICE_TYPE_PHOTO_TURB == Type || Program.DEVICE_TYPE_PHOTO_FLEX == Type)
                 {
                     SerCom.SendAndReceive(ref Answer, Command);
 
@@ -834,7 +834,7 @@ namespace MultiLabUser
             string[] Commands = { "I.205", "I.302" };
             int CmdIdx;
 
-            if (-1 == Type)
+            if (Program.DEVICE_TYPE_NOT_DEFINED == Type)
                 CmdIdx = 0;
             else
                 CmdIdx = 1;
@@ -856,7 +856,7 @@ namespace MultiLabUser
             string[] Parts;
             string VersionText = "";
 
-            if (-1 == Type)
+            if (Program.DEVICE_TYPE_NOT_DEFINED == Type)
             {
                 Parts = Answer.Split('#', ',', '\r');
                 if (1 < Parts.Length)

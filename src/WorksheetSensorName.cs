@@ -86,7 +86,7 @@ namespace MultiLabUser
             CDataTranfer.AskForSensorname(ref this.MyList);
             if ((0 < this.MyList.Count)) {
                 for (int i = 0; (i < this.MyList.Count); i = (i + 1)) {
-                    if ((4 == this.MyList[i].Code)) {
+                    if ((CSensorName.ERR_FalseSensConnect == this.MyList[i].Code)) {
                         string TextBoxMsg = string.Format(Program.e_Resource.GetString("T_MsgBoxWrongSensor"), this.MyList[i].Channel.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         string MsgTitle = Program.e_Resource.GetString("T_MsgBoxError");
                         MessageBox.Show(TextBoxMsg, MsgTitle, MessageBoxButtons.OK);
@@ -199,7 +199,7 @@ namespace MultiLabUser
                             bool OK = false;
                             switch (What) {
                                 case ESensorNameStoring.Exchange:
-                                    if ((20 == this.MyList[j].Code)) {
+                                    if ((CSensorName.ERR_NoName == this.MyList[j].Code)) {
                                         OK = CDataTranfer.SaveOriginalSensorname(SerCom, this.MyList[j]);
                                         if ((OK == false)) {
                                             SerCom.ClosePort();

@@ -169,7 +169,7 @@ namespace MultiLabUser
         void Tb_KeyPress(object sender, KeyPressEventArgs e)
         {
             // max Laenge (49 Eintraege in der Tabelle)
-            if (UserDataGridView.CurrentCell.RowIndex >= 50)
+            if (UserDataGridView.CurrentCell.RowIndex >= CUserList.UserMax)
             {
                 e.Handled = true;
                 UserDataGridView.EndEdit();
@@ -265,7 +265,7 @@ namespace MultiLabUser
         // Max User setzen bzw. MasterUser sperren
         private void UserDataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            if (UserDataGridView.CurrentCell.RowIndex >= 50)
+            if (UserDataGridView.CurrentCell.RowIndex >= CUserList.UserMax)
             {
                 this.UserDataGridView.Rows[0].Selected = true;
             }
@@ -474,7 +474,7 @@ namespace MultiLabUser
             Col1HeadTextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorClass") };
             Col2HeadTextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorProfileCol2Head") };
             Col1TextBox.Lines = new string[] { "0", " ", "1", " ", "2" };
-            if (-1 == Program.e_Commun.DeviceType) // not a dialog cam
+            if (Program.DEVICE_TYPE_NOT_DEFINED == Program.e_Commun.DeviceType) // not a dialog cam
                 Col2TextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat0"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat1"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat2") };
             else                              // DialogCam
                 Col2TextBox.Lines = new string[] { Program.e_Resource.GetString("T_InfoAuthorProfileCol2Cat0"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2PhotoCat1"), " ", Program.e_Resource.GetString("T_InfoAuthorProfileCol2PhotoCat2") };
@@ -496,7 +496,7 @@ namespace MultiLabUser
 
         private void UserDataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 50)
+            if (e.RowIndex >= CUserList.UserMax)
             { 
                 this.UserDataGridView.Rows[e.RowIndex].Selected = false;
                 this.UserDataGridView.Rows[0].Selected = true;
@@ -690,7 +690,7 @@ namespace MultiLabUser
 
                 if (NewValue.ToString().Equals("1"))
                 {
-                    if (-1 == Program.e_Commun.DeviceType) // not a dialog cam
+                    if (Program.DEVICE_TYPE_NOT_DEFINED == Program.e_Commun.DeviceType) // not a dialog cam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfileCat1");
                     else                               // DialogCam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfilePhotoCat1");
@@ -698,7 +698,7 @@ namespace MultiLabUser
 
                 if (NewValue.ToString().Equals("2"))
                 {
-                    if (-1 == Program.e_Commun.DeviceType) // not a dialog cam
+                    if (Program.DEVICE_TYPE_NOT_DEFINED == Program.e_Commun.DeviceType) // not a dialog cam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfileCat2");
                     else                               // DialogCam
                         cblActCell.ToolTipText = Program.e_Resource.GetString("T_TipAuthorProfilePhotoCat2");

@@ -43,7 +43,7 @@ namespace MultiLabUser.Tests
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
             Settings.Default.LangCode = 0;
             CUserList.NewListIsOn = false;
-            Program.e_Commun.DeviceType = -1;
+            Program.e_Commun.DeviceType = Program.DEVICE_TYPE_NOT_DEFINED;
             UiError = null;
             Messages.Clear();
             Inputs.Clear();

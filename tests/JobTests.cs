@@ -39,18 +39,18 @@ namespace MultiLabUser.Tests
         {
             Login("1234");
             Assert.AreEqual(29931, Program.e_Commun.DeviceNr);
-            Assert.AreEqual(-1, Program.e_Commun.DeviceType);
+            Assert.AreEqual(Program.DEVICE_TYPE_NOT_DEFINED, Program.e_Commun.DeviceType);
             Admin.Close();
 
             Login("1234", "--photometer", "--version=2.80");
             Assert.AreEqual(30909, Program.e_Commun.DeviceNr);
-            Assert.AreEqual(1, Program.e_Commun.DeviceType);
+            Assert.AreEqual(Program.DEVICE_TYPE_PHOTO_TURB, Program.e_Commun.DeviceType);
             StringAssert.Contains("'U.597' -> TX '2.80'", DeviceLog());
             StringAssert.Contains("'A.4102' -> TX 'I.302#12345678'", DeviceLog());
             Admin.Close();
 
             Login("1234", "--photometer", "--name=PhotoFlex STD");
-            Assert.AreEqual(0, Program.e_Commun.DeviceType);
+            Assert.AreEqual(Program.DEVICE_TYPE_PHOTO_FLEX, Program.e_Commun.DeviceType);
         }
 
         [Test]

@@ -84,13 +84,13 @@ namespace ValvaNia
             Admin.Invoke(Admin.PortNameDelegate, "");
             switch (Settings.Default.LangCode)
             {
-                case 1:
+                case (uint)FrameForm.LanguageId._liDe:
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
                     break;
-                case 2:
+                case (uint)FrameForm.LanguageId._liFr:
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr");
                     break;
-                case 3:
+                case (uint)FrameForm.LanguageId._liEs:
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("es");
                     break;
                 default:
@@ -209,7 +209,7 @@ namespace ValvaNia
                 var SerCom = new CSerialCom();
                 if (SerCom.OpenPort(Program.e_Commun.ComName, Program.e_Commun.Baudrate))
                 {
-                    string Answer = CDataTranfer.GetSoftwareVersion(SerCom, -1);
+                    string Answer = CDataTranfer.GetSoftwareVersion(SerCom, Program.DEVICE_TYPE_NOT_DEFINED);
                     SerCom.ClosePort();
                     if ("" != Answer)
                     {
@@ -278,7 +278,7 @@ namespace ValvaNia
                         Attr.Baudrate = ActBaudRate;
                         Attr.ComName = Thrd.ComName;
                         Attr.DeviceNr = DevNr;
-                        Attr.DeviceType = -1;
+                        Attr.DeviceType = Program.DEVICE_TYPE_NOT_DEFINED;
                         Handle.Start(Attr);
                         Interlocked.Increment(ref ComNum);
                         break;
@@ -301,7 +301,7 @@ namespace ValvaNia
                         return;
                     }
                     Program.CCommunication Attr2 = Program.e_Commun;
-                    Attr2.DeviceType = -1;
+                    Attr2.DeviceType = Program.DEVICE_TYPE_NOT_DEFINED;
                     if (TestForPhotoDevice(ref Attr2, ref Thrd, ActBaudRate))
                     {
                         Thrd.SerCom.ClosePort();
@@ -435,11 +435,11 @@ namespace ValvaNia
                 {
                     if (-1 != (Answer.IndexOf("Flex", System.StringComparison.Ordinal)))
                     {
-                        Attr.DeviceType = 0;
+                        Attr.DeviceType = Program.DEVICE_TYPE_PHOTO_FLEX;
                     }
                     else
                     {
-                        Attr.DeviceType = 1;
+                        Attr.DeviceType = Program.DEVICE_TYPE_PHOTO_TURB;
                     }
                 }
             }
