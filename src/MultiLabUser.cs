@@ -236,9 +236,6 @@ namespace MultiLabUser
         {
             bool ReturnValue = true;
             int Count = UserTable.MyList.Count;
-            int Zero = 0;
-            int One = 1;
-            int Two = 2;
 
             CUserList m_list = new CUserList();
 
@@ -251,9 +248,9 @@ namespace MultiLabUser
                 DataGridViewCheckBoxCell CheckCell;
                 object ProfileText;
 
-                CellText = UserGrid.Rows[i].Cells[Zero].Value;
-                CheckCell = (DataGridViewCheckBoxCell)UserGrid.Rows[i].Cells[One];
-                ProfileText = UserGrid.Rows[i].Cells[Two].Value;
+                CellText = UserGrid.Rows[i].Cells[0].Value;
+                CheckCell = (DataGridViewCheckBoxCell)UserGrid.Rows[i].Cells[1];
+                ProfileText = UserGrid.Rows[i].Cells[2].Value;
 
                 m_list.AppendAccount(ref UserTable, i, CellText, CheckCell, ProfileText);
             }
@@ -446,15 +443,14 @@ namespace MultiLabUser
                         {
                             if (CheckUserCount(Answer))
                             {
-                                CUserList.CUserListEventHandler CmdUserList = new CUserList.CUserListEventHandler(CUserList.CmdUserList);
+                                new CUserList.CUserListEventHandler(CUserList.CmdUserList);
 
                                 bool SerNumReceived = false;
 
                                 Answer = "";
-                                int DeviceType = e.DeviceType;
                                 string[] SerNumCmd = {"A.4001", "A.4102"};
 
-                                if (Program.DEVICE_TYPE_NOT_DEFINED == DeviceType)
+                                if (Program.DEVICE_TYPE_NOT_DEFINED == e.DeviceType)
                                 {
                                     Command = SerNumCmd[0] + GetTerminator;
                                     if (SerCom.SendAndReceive(ref Answer, Command, 13))
@@ -468,13 +464,13 @@ namespace MultiLabUser
                                 }
 
                                 if (SerNumReceived)
-                                    CUserList.DeviceSerNum = GetSerNum(ref Answer, DeviceType);
+                                    CUserList.DeviceSerNum = GetSerNum(ref Answer, e.DeviceType);
                                 else
                                     CUserList.DeviceSerNum = "00000000";
                             }
                             else
                             {
-                                CUserList.CUserListEventHandler CmdNewUserList = new CUserList.CUserListEventHandler(CUserList.CmdNewUserList);
+                                new CUserList.CUserListEventHandler(CUserList.CmdNewUserList);
                             }
 
                             SerCom.ClosePort();

@@ -110,7 +110,7 @@ namespace MultiLabUser
             }
 
             //Das Master-Passwort bleibt immer gesetzt
-            ((System.Windows.Forms.DataGridViewCheckBoxCell)(this.UserDataGridView.Rows[0].Cells[this.Password.Name])).Value = true;
+            this.UserDataGridView.Rows[0].Cells[this.Password.Name].Value = true;
 
             ValvaNia.CDeviceScan DeviceScan = new ValvaNia.CDeviceScan();
             Profile.Visible = 0 < DeviceScan.GetOptionGrid(Program.e_Commun.DeviceNr);

@@ -373,7 +373,7 @@ namespace ValvaNia
             if (1 < AnswerElements.Length)
             {
                 AnswerElements = AnswerElements[1].Split(',');
-                DevName = Convert.ToString(AnswerElements[0]);
+                DevName = AnswerElements[0];
             }
             else
             {

@@ -150,9 +150,8 @@ namespace ValvaNia
       try
       {
         int mylen = strSendMsg.Length;
-        var MyUnicDat = new char[1024];
+        var MyUnicDat = strSendMsg.ToCharArray(0, mylen);
         var buffer = new byte[1024];
-        MyUnicDat = strSendMsg.ToCharArray(0, mylen);
         for (var i = 0; i < mylen; i++)
         {
           buffer[i] = (byte)MyUnicDat[i];
